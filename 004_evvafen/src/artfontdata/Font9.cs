@@ -1,0 +1,25 @@
+using System;
+
+namespace evvafen.artfontdata
+{
+    /// <summary>
+    /// Preset 9. The main title is a Type 1 shape with zero margins and WordWrap 0, followed by a
+    /// smaller caption line.
+    /// </summary>
+    class Font9
+    {
+        /// <summary>
+        /// The constructor is empty and the data is static.
+        /// </summary>
+        public Font9() { }
+        /// <summary>
+        /// BgImg points at a .png here, while the other presets use .jpg, so the extension must be
+        /// kept as written. The title uses SpaceWithin 1.2 and Spacing 11.9 to spread its
+        /// characters, and any resize should keep those values with it. The caption's Name and
+        /// NameFarEast differ, so the Latin and East Asian characters are set in separate fonts.
+        /// The caption's Top 0.695 plus Height 0.036 gives 0.731, placing it below the title box,
+        /// which ends at 0.404 plus 0.245, or 0.649.
+        /// </summary>
+        public static string data = "{\"BgImg\":\"\\\\art9.png\",\"Background\":null,\"FType\":9,\"Content\":[{\"Type\":1,\"AutoShapeType\":1,\"Left\":0.39755669236183167,\"Top\":0.40418678522109985,\"Width\":0.11559711396694183,\"Height\":0.24545729160308838,\"Rotation\":0.0,\"HasTextFrame\":-1,\"PLine\":null,\"PFill\":null,\"PShadow\":{\"Visible\":-1,\"Style\":{\"Type\":-2,\"Transparency\":0.55846,\"ForeColor\":0,\"Blur\":8.0,\"Size\":100.0,\"OffsetX\":9.508861,\"OffsetY\":9.508861,\"Obscured\":0,\"RotateWithShape\":0,\"Style\":2}},\"PThreeD\":null,\"PTextFrame\":{\"AutoSize\":1,\"HasText\":0,\"HorizontalAnchor\":1,\"MarginBottom\":0.0,\"MarginLeft\":0.0,\"MarginRight\":0.0,\"MarginTop\":0.0,\"Orientation\":1,\"WordWrap\":0,\"PTextRange\":{\"BoundHeight\":141.12,\"BoundLeft\":382.191,\"BoundTop\":213.974335,\"BoundWidth\":144.3,\"IndentLevel\":1,\"Start\":1,\"Text\":\"科技创新\",\"PFont\":{\"AutoRotateNumbers\":0,\"BaselineOffset\":0.0,\"Bold\":-1,\"Color\":16777215,\"Italic\":0,\"Name\":\"微软雅黑 Bold\",\"NameFarEast\":\"微软雅黑 Bold\",\"Shadow\":0,\"Size\":98.0,\"Underline\":0,\"Subscript\":0,\"Superscript\":0,\"Embeddable\":-1,\"Embedded\":0,\"Emboss\":0},\"PParagraphFormat\":{\"Alignment\":2,\"BaseLineAlignment\":5,\"SpaceAfter\":0.0,\"SpaceBefore\":0.0,\"TextDirection\":1,\"WordWrap\":-1,\"LineRuleAfter\":0,\"LineRuleBefore\":0,\"LineRuleWithin\":-1,\"SpaceWithin\":1.2}}},\"PTextFrame2\":{\"PTextRange2\":{\"PFont2\":{\"StrikeThrough\":0,\"Spacing\":11.9,\"PReflection\":{\"Visible\":-1,\"Style\":{\"Type\":0,\"Blur\":0.0,\"Size\":100.0,\"Transparency\":-2.14748365E+09,\"Offset\":-2.14748365E+09}},\"PLine\":null,\"PFill\":{\"Visible\":-1,\"Style\":{\"Type\":1,\"ForeColor\":16777215,\"BackColor\":16777215,\"PresetGradientType\":0,\"PresetTexture\":0,\"RotateWithObject\":0,\"TextureAlignment\":0,\"TextureHorizontalScale\":0.0,\"TextureVerticalScale\":0.0,\"TextureName\":null,\"TextureOffsetX\":0.0,\"TextureOffsetY\":0.0,\"TextureType\":0,\"TextureTile\":0,\"Transparency\":0.0,\"Pattern\":-2,\"GradientStops\":null,\"Style\":1}},\"PShadow\":null}},\"PThreeD\":null},\"PAdjustment\":[],\"PReflection\":null,\"PicUrl\":\"\"},{\"Type\":17,\"AutoShapeType\":0,\"Left\":0.25658497214317322,\"Top\":0.69476974010467529,\"Width\":0.48683005571365356,\"Height\":0.035902738571166992,\"Rotation\":0.0,\"HasTextFrame\":-1,\"PLine\":null,\"PFill\":null,\"PShadow\":null,\"PThreeD\":null,\"PTextFrame\":{\"AutoSize\":1,\"HasText\":0,\"HorizontalAnchor\":1,\"MarginBottom\":3.6,\"MarginLeft\":7.2,\"MarginRight\":7.2,\"MarginTop\":3.6,\"Orientation\":1,\"WordWrap\":-1,\"PTextRange\":{\"BoundHeight\":12.0,\"BoundLeft\":367.125,\"BoundTop\":378.775665,\"BoundWidth\":228.0,\"IndentLevel\":1,\"Start\":1,\"Text\":\"Copyright © 2018 Bright Harbor.  All Rights Reserved\",\"PFont\":{\"AutoRotateNumbers\":0,\"BaselineOffset\":0.0,\"Bold\":0,\"Color\":16777215,\"Italic\":-1,\"Name\":\"Source Han Sans Light\",\"NameFarEast\":\"微软雅黑 Light\",\"Shadow\":0,\"Size\":10.0,\"Underline\":0,\"Subscript\":0,\"Superscript\":0,\"Embeddable\":-1,\"Embedded\":0,\"Emboss\":0},\"PParagraphFormat\":{\"Alignment\":2,\"BaseLineAlignment\":5,\"SpaceAfter\":0.0,\"SpaceBefore\":0.0,\"TextDirection\":1,\"WordWrap\":-1,\"LineRuleAfter\":0,\"LineRuleBefore\":0,\"LineRuleWithin\":-1,\"SpaceWithin\":1.0}}},\"PTextFrame2\":{\"PTextRange2\":{\"PFont2\":{\"StrikeThrough\":0,\"Spacing\":0.0,\"PReflection\":{\"Visible\":-1,\"Style\":{\"Type\":0,\"Blur\":0.0,\"Size\":100.0,\"Transparency\":-2.14748365E+09,\"Offset\":-2.14748365E+09}},\"PLine\":null,\"PFill\":{\"Visible\":-1,\"Style\":{\"Type\":1,\"ForeColor\":16777215,\"BackColor\":16777215,\"PresetGradientType\":0,\"PresetTexture\":0,\"RotateWithObject\":0,\"TextureAlignment\":0,\"TextureHorizontalScale\":0.0,\"TextureVerticalScale\":0.0,\"TextureName\":null,\"TextureOffsetX\":0.0,\"TextureOffsetY\":0.0,\"TextureType\":0,\"TextureTile\":0,\"Transparency\":0.0,\"Pattern\":-2,\"GradientStops\":null,\"Style\":1}},\"PShadow\":null}},\"PThreeD\":null},\"PAdjustment\":null,\"PReflection\":null,\"PicUrl\":\"\"}]}";
+    }
+}
