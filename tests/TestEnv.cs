@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Xml;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SuiteTests
+{
+    /// <summary>
+    /// One install folder for the whole run: the registry value Dir points at it before any part
+    /// reads it, as the add-in's installer would.
+    /// </summary>
+    static class TestEnv
+    {
+        public static readonly string InstallDir = MakeInstallDir();
+
+        static string MakeInstallDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "suite-install-" + Process.GetCurrentProcess().Id);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Office\PowerPoint\Addins\privavikInc.caltelix"))
+                key.SetValue("Dir", dir);
+            return dir;
+        }
+
+        /// <summary>Empties the install folder and lays the shipped update.xml in it.</summary>
+        public static string Reset()
+        {
+            if (Directory.Exists(InstallDir)) Directory.Delete(InstallDir, true);
+            Directory.CreateDirectory(InstallDir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update.xml"), Path.Combine(InstallDir, "update.xml"));
+            return InstallDir;
+        }
+
+        public static string Write(string relative, string text)
+        {
+            string path = Path.Combine(InstallDir, relative);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        public static string Read(string relative)
+        {
+            string path = Path.Combine(InstallDir, relative);
+            return File.Exists(path) ? File.ReadAllText(path) : null;
+        }
+
+        public static string Node(string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(InstallDir, "update.xml"));
+            return doc.SelectSingleNode(name).InnerText;
+        }
+
+        /// <summary>Runs a program of the suite from the test output folder and waits for it.</summary>
+        public static void Run(string exe, string arguments)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe), arguments) { UseShellExecute = false }))
+            {
+                Assert.True(p.WaitForExit(60000), exe + " did not exit");
+            }
+        }
+    }
+}
