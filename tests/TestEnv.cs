@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Xml;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -53,6 +56,41 @@ namespace SuiteTests
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(InstallDir, "update.xml"));
             return doc.SelectSingleNode(name).InnerText;
+        }
+
+        /// <summary>
+        /// Runs show, closing every window it opens from a WinForms timer on this thread, and
+        /// returns the windows closed.
+        /// </summary>
+        public static List<Form> CloseDialogs(Action show)
+        {
+            List<Form> closed = new List<Form>();
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        closed.Add(form);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                show();
+            }
+            return closed;
+        }
+
+        /// <summary>The texts of a window's controls, at any depth.</summary>
+        public static List<string> Texts(Control control)
+        {
+            List<string> texts = new List<string>();
+            foreach (Control child in control.Controls)
+            {
+                texts.Add(child.Text);
+                texts.AddRange(Texts(child));
+            }
+            return texts;
         }
 
         /// <summary>Runs a program of the suite from the test output folder and waits for it.</summary>

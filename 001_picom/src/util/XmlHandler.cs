@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using System.Xml;
 using picom.common;
 
@@ -37,12 +38,11 @@ namespace picom.util
             try
             {
                 xmlDocument.Load(Init.UPDATE_FILE);
-                // Builds a JSON object with the three node values inserted unescaped, so quotes or
-                // backslashes in them yield invalid JSON.
+                // Builds a JSON object from the three node values, each escaped as a JSON string.
                 return String.Format("{{\"version\":\"{0}\",\"files\":\"{1}\",\"logs\":\"{2}\"}}",
-                    xmlDocument.SelectSingleNode("info/version").InnerText,
-                    xmlDocument.SelectSingleNode("info/files").InnerText,
-                    xmlDocument.SelectSingleNode("info/logs").InnerText
+                    HttpUtility.JavaScriptStringEncode(xmlDocument.SelectSingleNode("info/version").InnerText),
+                    HttpUtility.JavaScriptStringEncode(xmlDocument.SelectSingleNode("info/files").InnerText),
+                    HttpUtility.JavaScriptStringEncode(xmlDocument.SelectSingleNode("info/logs").InnerText)
                     );
             }
             catch (Exception e) {
