@@ -55,9 +55,9 @@ namespace evvafen
         public String GetArtFont(int index)
         {
             String art = "";
-            // Does not load the map first, so this throws KeyNotFoundException unless GetModelList
-            // has already run or index is outside 1 to 15.
-            art = modelList[index];
+            // Loads the map first, so this throws KeyNotFoundException only for an index outside 1
+            // to 15.
+            art = GetModelList()[index];
             return art;
         }
         #endregion
