@@ -1,5 +1,6 @@
 using picom.common;
 using bribevio.common;
+using Share = bribevio.common.Share;
 using bribevio.model;
 using bribevio.util;
 using System;

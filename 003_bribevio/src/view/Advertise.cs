@@ -1,0 +1,29 @@
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+using bribevio.common;
+
+namespace bribevio.view
+{
+    /// <summary>
+    /// 广告窗口: the advert image, and below it a panel whose button closes the window. A click
+    /// on the image opens the link. Program sizes and places the window.
+    /// </summary>
+    public class Advertise : Form
+    {
+        public Advertise(string link, Image image)
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            ShowInTaskbar = false;
+            TopMost = true;
+            PictureBox picture = new PictureBox { Image = image, Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Cursor = Cursors.Hand };
+            picture.Click += (sender, e) => Process.Start(link);
+            Panel panel = new Panel { Dock = DockStyle.Bottom, Height = Share.ADVERTISE_PANEL_HEIGHT };
+            Button close = new Button { Text = "关闭", Dock = DockStyle.Right };
+            close.Click += (sender, e) => Close();
+            panel.Controls.Add(close);
+            Controls.Add(picture);
+            Controls.Add(panel);
+        }
+    }
+}

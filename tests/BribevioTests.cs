@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using bribevio.model;
+using bribevio.util;
+using bribevio.view;
+using Xunit;
+
+namespace SuiteTests
+{
+    /// <summary>B2 and B4: bribevio's classes that do not need WPF.</summary>
+    public class BribevioTests : IWebRequestCreate
+    {
+        const string LocalFiles = "/a.dll#1,/b.dll#1,/sub/c.dll#1,";
+        // a.dll changed, b.dll stays, sub/c.dll was removed and d.dll is new.
+        static readonly UpdateModel NewModel = new UpdateModel { version = "2.0", files = "/a.dll#2,/b.dll#1,/d.dll#1,", logs = "新版本" };
+        static string downloads;
+
+        static BribevioTests()
+        {
+            // The download host is fixed in FileUtil; its requests go to the local server.
+            WebRequest.RegisterPrefix("https://downloads.example", new BribevioTests());
+        }
+
+        public WebRequest Create(Uri uri)
+        {
+            return WebRequest.Create(downloads + uri.AbsolutePath.Substring("/app".Length));
+        }
+
+        public BribevioTests()
+        {
+            TestEnv.Reset();
+            TestEnv.Write("a.dll", "old a");
+            TestEnv.Write("b.dll", "old b");
+            TestEnv.Write("sub/c.dll", "old c");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "caltelix_update_core_4.5.exe"),
+                Path.Combine(TestEnv.InstallDir, "caltelix_update_core_4.5.exe"));
+            picom.common.Init.UPDATE_STATE = true;
+        }
+
+        static bool StartUpdate(Dictionary<string, byte[]> served)
+        {
+            using (LocalServer server = new LocalServer(served))
+            {
+                downloads = server.Url;
+                bool state = false;
+                TestEnv.CloseDialogs(() => state = UpdateUtil.Start(NewModel.version, NewModel.files, NewModel.logs, LocalFiles));
+                return state;
+            }
+        }
+
+        static void FinishAndWait(bool state)
+        {
+            new ProgressUtil().UpdateFinish(NewModel, state);
+            for (int i = 0; i < 300 && (TestEnv.Node("info/version") != "2.0"
+                || Directory.GetFiles(TestEnv.InstallDir, "*.piti*", SearchOption.AllDirectories).Length > 0); i++)
+                Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void UpdateMarksFilesAndTheUpdateCoreCommitsThem()
+        {
+            Assert.True(StartUpdate(new Dictionary<string, byte[]> {
+                { "/a.dll", Encoding.UTF8.GetBytes("new a") }, { "/d.dll", Encoding.UTF8.GetBytes("new d") } }));
+            Assert.Equal("old a", TestEnv.Read("a.dll.pitidel"));
+            Assert.Equal("new a", TestEnv.Read("a.dll.pitinew"));
+            Assert.Equal("old c", TestEnv.Read("sub/c.dll.pitidel"));
+            Assert.Equal("new d", TestEnv.Read("d.dll.pitinew"));
+            Assert.Equal("old b", TestEnv.Read("b.dll"));
+            Assert.Null(TestEnv.Read("b.dll.pitidel"));
+
+            FinishAndWait(true);
+            Assert.Equal("2.0", TestEnv.Node("info/version"));
+            Assert.Equal(NewModel.files, TestEnv.Node("info/files"));
+            Assert.Equal("new a", TestEnv.Read("a.dll"));
+            Assert.Equal("new d", TestEnv.Read("d.dll"));
+            Assert.Equal("old b", TestEnv.Read("b.dll"));
+            Assert.Null(TestEnv.Read("sub/c.dll"));
+            Assert.Empty(Directory.GetFiles(TestEnv.InstallDir, "*.piti*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void FailedDownloadGivesFalseAndTheUpdateCoreRollsBack()
+        {
+            Assert.False(StartUpdate(new Dictionary<string, byte[]> { { "/a.dll", Encoding.UTF8.GetBytes("new a") } }));
+            FinishAndWait(false);
+            Assert.Equal("old a", TestEnv.Read("a.dll"));
+            Assert.Equal("old c", TestEnv.Read("sub/c.dll"));
+            Assert.Null(TestEnv.Read("d.dll"));
+            Assert.Empty(Directory.GetFiles(TestEnv.InstallDir, "*.piti*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void UniqueItemsDropEntriesInBothListsAndRejectEntriesWithoutHash()
+        {
+            Formatutil format = new Formatutil();
+            Assert.Equal("/a#1,/c#1,", format.getUniqueItems(new[] { "", "/a#1", "/b#1", "/b#1", "/c#1" }));
+            Assert.Equal("/a#1,", format.getUniqueItems(new[] { "", "/a#1", "/b#1", "/b#1" }));
+            picom.common.Init.UPDATE_STATE = false;
+            Assert.Null(format.getUniqueItems(new[] { "", "/a", "/b#1" }));
+        }
+
+        [Fact]
+        public void AdvertiseShowsTheImageAboveItsPanel()
+        {
+            Bitmap image = new Bitmap(300, 200);
+            Advertise advert = new Advertise("http://127.0.0.1/", image);
+            advert.Width = 300;
+            advert.Height = 242;
+            List<Control> controls = null;
+            TestEnv.CloseDialogs(() => { advert.Shown += (s, e) => controls = advert.Controls.Cast<Control>().ToList(); advert.ShowDialog(); });
+            Assert.Same(image, controls.OfType<PictureBox>().Single().Image);
+            Panel panel = controls.OfType<Panel>().Single();
+            Assert.Equal(42, panel.Height);
+            Assert.Equal(200, controls.OfType<PictureBox>().Single().Height);
+        }
+    }
+}
