@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using bribevio.model;
 using bribevio.util;
 using bribevio.view;
@@ -58,9 +59,16 @@ namespace SuiteTests
         static void FinishAndWait(bool state)
         {
             new ProgressUtil().UpdateFinish(NewModel, state);
-            for (int i = 0; i < 300 && (TestEnv.Node("info/version") != "2.0"
+            for (int i = 0; i < 300 && (Version() != "2.0"
                 || Directory.GetFiles(TestEnv.InstallDir, "*.piti*", SearchOption.AllDirectories).Length > 0); i++)
                 Thread.Sleep(100);
+        }
+
+        /// <summary>The version in update.xml, or null while the update core is still writing it.</summary>
+        static string Version()
+        {
+            try { return TestEnv.Node("info/version"); }
+            catch (Exception e) when (e is XmlException || e is IOException) { return null; }
         }
 
         [Fact]
