@@ -15,7 +15,7 @@ using Xunit;
 
 namespace SuiteTests
 {
-    /// <summary>B2 and B4: bribevio's classes that do not need WPF.</summary>
+    /// <summary>B1 to B4: bribevio's classes that do not need WPF.</summary>
     public class BribevioTests : IWebRequestCreate
     {
         const string LocalFiles = "/a.dll#1,/b.dll#1,/sub/c.dll#1,";
@@ -112,6 +112,19 @@ namespace SuiteTests
             Assert.Equal("/a#1,", format.getUniqueItems(new[] { "", "/a#1", "/b#1", "/b#1" }));
             picom.common.Init.UPDATE_STATE = false;
             Assert.Null(format.getUniqueItems(new[] { "", "/a", "/b#1" }));
+        }
+
+        [Fact]
+        public void UpdateWindowImagesOpenFromTheInstallFolder()
+        {
+            string sources = Directory.CreateDirectory(Path.Combine(TestEnv.InstallDir, "sources")).FullName;
+            foreach (string png in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sources"), "*.png"))
+                File.Copy(png, Path.Combine(sources, Path.GetFileName(png)));
+            UpdateXamlModel model = new UpdateXamlModel();
+            foreach (string path in new[] { model.Logo, model.Update, model.UpdateActive, model.Daily, model.DailyActive,
+                model.Back, model.BackActive, model.DailyBack, model.DailyBackActive })
+                using (Stream stream = File.OpenRead(path))
+                using (Image.FromStream(stream)) { }
         }
 
         [Fact]
