@@ -127,19 +127,38 @@ namespace SuiteTests
                 using (Image.FromStream(stream)) { }
         }
 
+        static Color ScreenPixel(Form form, int x, int y)
+        {
+            using (Bitmap shot = new Bitmap(1, 1))
+            {
+                using (Graphics graphics = Graphics.FromImage(shot))
+                    graphics.CopyFromScreen(form.PointToScreen(new Point(x, y)), Point.Empty, shot.Size);
+                return shot.GetPixel(0, 0);
+            }
+        }
+
         [Fact]
         public void AdvertiseShowsTheImageAboveItsPanel()
         {
             Bitmap image = new Bitmap(300, 200);
-            Advertise advert = new Advertise("http://127.0.0.1/", image);
-            advert.Width = 300;
-            advert.Height = 242;
-            List<Control> controls = null;
-            TestEnv.CloseDialogs(() => { advert.Shown += (s, e) => controls = advert.Controls.Cast<Control>().ToList(); advert.ShowDialog(); });
-            Assert.Same(image, controls.OfType<PictureBox>().Single().Image);
-            Panel panel = controls.OfType<Panel>().Single();
-            Assert.Equal(42, panel.Height);
-            Assert.Equal(200, controls.OfType<PictureBox>().Single().Height);
+            using (Graphics graphics = Graphics.FromImage(image))
+                graphics.Clear(Color.Red);
+            // Sized and placed as Program does.
+            Advertise advert = new Advertise("http://127.0.0.1/", image)
+            {
+                Width = 300, Height = 200 + bribevio.common.Share.ADVERTISE_PANEL_HEIGHT, StartPosition = FormStartPosition.Manual
+            };
+            advert.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width - advert.Width, Screen.PrimaryScreen.WorkingArea.Height - advert.Height);
+            Color inImage = Color.Empty, inPanel = Color.Empty;
+            advert.FormClosing += (s, e) =>
+            {
+                advert.Refresh();
+                inImage = ScreenPixel(advert, 150, 100);
+                inPanel = ScreenPixel(advert, 10, 220);
+            };
+            TestEnv.CloseDialogs(() => advert.ShowDialog());
+            Assert.Equal(Color.Red.ToArgb(), inImage.ToArgb());
+            Assert.NotEqual(Color.Red.ToArgb(), inPanel.ToArgb());
         }
     }
 }

@@ -6,8 +6,8 @@ using bribevio.common;
 namespace bribevio.view
 {
     /// <summary>
-    /// 广告窗口: the advert image, and below it a panel whose button closes the window. A click
-    /// on the image opens the link. Program sizes and places the window.
+    /// 广告窗口: the advert image from the top left, and below it a panel whose button closes the
+    /// window. A click on the image opens the link. Program sizes and places the window.
     /// </summary>
     public class Advertise : Form
     {
@@ -16,13 +16,16 @@ namespace bribevio.view
             FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             TopMost = true;
-            PictureBox picture = new PictureBox { Image = image, Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Cursor = Cursors.Hand };
-            picture.Click += (sender, e) => Process.Start(link);
-            Panel panel = new Panel { Dock = DockStyle.Bottom, Height = Share.ADVERTISE_PANEL_HEIGHT };
+            // The window's own background: Mono does not paint a PictureBox in a borderless window
+            // beside a docked panel.
+            BackgroundImage = image;
+            BackgroundImageLayout = ImageLayout.None;
+            Cursor = Cursors.Hand;
+            Click += (sender, e) => Process.Start(link);
+            Panel panel = new Panel { Dock = DockStyle.Bottom, Height = Share.ADVERTISE_PANEL_HEIGHT, Cursor = Cursors.Default };
             Button close = new Button { Text = "关闭", Dock = DockStyle.Right };
             close.Click += (sender, e) => Close();
             panel.Controls.Add(close);
-            Controls.Add(picture);
             Controls.Add(panel);
         }
     }
