@@ -16,8 +16,8 @@ namespace bribevio.view
             FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             TopMost = true;
-            // The window's own background: Mono does not paint a PictureBox in a borderless window
-            // beside a docked panel.
+            // Drawn as the window's own background, which Mono also paints in this borderless
+            // window beside the docked panel.
             BackgroundImage = image;
             BackgroundImageLayout = ImageLayout.None;
             Cursor = Cursors.Hand;
