@@ -24,32 +24,31 @@ namespace SuiteTests
         [Fact]
         public void StartShowsCodeAndMessageCentred()
         {
-            List<Form> shown = TestEnv.CloseDialogs(() => Picom.Start("1040008", "无效请求"));
-            Form error = Assert.Single(shown);
-            Assert.IsType<picom.view.Error>(error);
-            Assert.Equal(FormStartPosition.CenterScreen, error.StartPosition);
-            Assert.Contains(TestEnv.Texts(error), t => t.Contains("1040008"));
-            Assert.Contains("无效请求", TestEnv.Texts(error));
+            TestEnv.Closed error = Assert.Single(TestEnv.CloseDialogs(() => Picom.Start("1040008", "无效请求")));
+            Assert.IsType<picom.view.Error>(error.Form);
+            Assert.Equal(FormStartPosition.CenterScreen, error.Form.StartPosition);
+            Assert.Contains(error.Texts, t => t.Contains("1040008"));
+            Assert.Contains("无效请求", error.Texts);
         }
 
         [Fact]
         public void FinishShowsContent()
         {
-            Form notice = Assert.Single(TestEnv.CloseDialogs(() => Picom.Finish("当前已经是最新版本")));
-            Assert.IsType<picom.view.NewestForm>(notice);
-            Assert.Contains("当前已经是最新版本", TestEnv.Texts(notice));
+            TestEnv.Closed notice = Assert.Single(TestEnv.CloseDialogs(() => Picom.Finish("当前已经是最新版本")));
+            Assert.IsType<picom.view.NewestForm>(notice.Form);
+            Assert.Contains("当前已经是最新版本", notice.Texts);
         }
 
         [Fact]
         public void UpdateStartShowsOnlyTheFirstError()
         {
             Init.UPDATE_STATE = true;
-            List<Form> shown = TestEnv.CloseDialogs(() =>
+            List<TestEnv.Closed> shown = TestEnv.CloseDialogs(() =>
             {
                 Picom.UpdateStart("1", "first");
                 Picom.UpdateStart("2", "second");
             });
-            Assert.Contains("first", TestEnv.Texts(Assert.Single(shown)));
+            Assert.Contains("first", Assert.Single(shown).Texts);
             Assert.False(Init.UPDATE_STATE);
         }
 
@@ -66,8 +65,8 @@ namespace SuiteTests
                 Assert.Equal(7, HttpUtil.GetPic(server.Url + "/pic").Width);
                 Init.UPDATE_STATE = false;
                 Assert.Null(HttpUtil.Get(server.Url + "/missing"));
-                List<Form> shown = TestEnv.CloseDialogs(() => Assert.Null(HttpUtil.GetPic(server.Url + "/text")));
-                Assert.Contains(TestEnv.Texts(Assert.Single(shown)), t => t.Contains("1050003"));
+                List<TestEnv.Closed> shown = TestEnv.CloseDialogs(() => Assert.Null(HttpUtil.GetPic(server.Url + "/text")));
+                Assert.Contains(Assert.Single(shown).Texts, t => t.Contains("1050003"));
             }
         }
 
@@ -90,6 +89,10 @@ namespace SuiteTests
             Assert.Equal(TestEnv.InstallDir, Init.INSTALLPATH);
             Assert.Equal(TestEnv.InstallDir + "\\update.xml", Init.UPDATE_FILE);
             Assert.Equal(TestEnv.InstallDir + "\\bribevio.exe", Init.WINFORM_EXEC);
+            // Without the add-in key the lookup gives no folder instead of throwing.
+            RegistryUtil.installDir = null;
+            TestEnv.WithoutAddinKey(() => Assert.Null(RegistryUtil.getInstallPath()));
+            Assert.Equal(TestEnv.InstallDir, RegistryUtil.getInstallPath());
         }
 
         [Fact]
@@ -104,6 +107,9 @@ namespace SuiteTests
             util.kill("bribevio");
             for (int i = 0; i < 50 && util.isRun("bribevio"); i++) Thread.Sleep(100);
             Assert.False(util.isRun("bribevio"));
+            // One that exits at once is often gone before startWin looks: that must not throw.
+            File.Copy("/bin/true", Path.Combine(TestEnv.InstallDir, "bribevio.exe"), true);
+            for (int i = 0; i < 300; i++) util.startWin("");
         }
     }
 }

@@ -18,14 +18,29 @@ namespace SuiteTests
     /// </summary>
     static class TestEnv
     {
-        public static readonly string InstallDir = MakeInstallDir();
+        const string AddinKey = @"Software\Microsoft\Office\PowerPoint\Addins\privavikInc.caltelix";
 
-        static string MakeInstallDir()
+        public static readonly string InstallDir = MakeInstallDir(Path.Combine(Path.GetTempPath(), "suite-install-" + Process.GetCurrentProcess().Id));
+
+        static string MakeInstallDir(string dir)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "suite-install-" + Process.GetCurrentProcess().Id);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Office\PowerPoint\Addins\privavikInc.caltelix"))
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(AddinKey))
                 key.SetValue("Dir", dir);
             return dir;
+        }
+
+        /// <summary>Runs action while the add-in key is gone from the registry, then puts it back.</summary>
+        public static void WithoutAddinKey(Action action)
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(AddinKey);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                MakeInstallDir(InstallDir);
+            }
         }
 
         /// <summary>Empties the install folder and lays the shipped update.xml in it.</summary>
@@ -58,20 +73,27 @@ namespace SuiteTests
             return doc.SelectSingleNode(name).InnerText;
         }
 
+        /// <summary>A window that CloseDialogs closed, with the texts its controls held.</summary>
+        public class Closed
+        {
+            public Form Form;
+            public List<string> Texts;
+        }
+
         /// <summary>
         /// Runs show, closing every window it opens from a WinForms timer on this thread, and
-        /// returns the windows closed.
+        /// returns the windows closed, their texts read before they close.
         /// </summary>
-        public static List<Form> CloseDialogs(Action show)
+        public static List<Closed> CloseDialogs(Action show)
         {
-            List<Form> closed = new List<Form>();
+            List<Closed> closed = new List<Closed>();
             using (Timer timer = new Timer { Interval = 300 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
                     {
-                        closed.Add(form);
+                        closed.Add(new Closed { Form = form, Texts = Texts(form) });
                         form.Close();
                     }
                 };
@@ -93,12 +115,16 @@ namespace SuiteTests
             return texts;
         }
 
-        /// <summary>Runs a program of the suite from the test output folder and waits for it.</summary>
-        public static void Run(string exe, string arguments)
+        /// <summary>
+        /// Runs a program of the suite from the test output folder, waits for it and gives its exit
+        /// code.
+        /// </summary>
+        public static int Run(string exe, string arguments)
         {
             using (Process p = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe), arguments) { UseShellExecute = false }))
             {
                 Assert.True(p.WaitForExit(60000), exe + " did not exit");
+                return p.ExitCode;
             }
         }
     }

@@ -19,6 +19,7 @@ namespace picom
             Error f = new Error( code , info );
             f.StartPosition = FormStartPosition.CenterScreen;
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -30,6 +31,7 @@ namespace picom
             NewestForm f = new NewestForm(content);
             f.StartPosition = FormStartPosition.CenterScreen;
             f.ShowDialog();
+            f.Dispose();
 
         }
 

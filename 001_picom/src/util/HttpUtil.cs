@@ -20,8 +20,9 @@ namespace picom.util
                 HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
                 request.Method = "GET";
                 HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-                StreamReader reader = new StreamReader(response.GetResponseStream());
-                return reader.ReadToEnd();
+                // Disposing the reader closes the response stream and frees the connection.
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    return reader.ReadToEnd();
             }
             catch (Exception e)
             {
@@ -50,12 +51,15 @@ namespace picom.util
                 request.Method = "GET";
                 //发出Web请求 
                 System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-                if (response.StatusCode != System.Net.HttpStatusCode.OK) return null;
+                if (response.StatusCode != System.Net.HttpStatusCode.OK) { response.Close(); return null; }
                 //获得响应的字符流
                 System.IO.Stream stream = response.GetResponseStream();
-                // The image is decoded from the stream before the stream is closed.
-                System.Drawing.Image image = System.Drawing.Image.FromStream(stream);
+                // The image keeps reading its source stream for as long as it lives, so it is
+                // decoded from an in-memory copy that stays open, and the response is closed.
+                System.IO.MemoryStream memory = new System.IO.MemoryStream();
+                stream.CopyTo(memory);
                 stream.Close();
+                System.Drawing.Image image = System.Drawing.Image.FromStream(memory);
                 return image;
             }
             catch (Exception e)

@@ -42,8 +42,9 @@ namespace picom.util
             pp.StartInfo.FileName = Init.WINFORM_EXEC;
             pp.StartInfo.Arguments = argument;
             pp.Start();
+            // An exited process cannot be killed; its handle is released instead.
             if (pp.HasExited)
-                pp.Kill();
+                pp.Close();
         }
 
     }

@@ -42,14 +42,16 @@ namespace picom.util
                         Picom.Start("1040005", e.Message);
                     }
                 }
-                // The Dir value is used only when it is stored as a plain string; other kinds
-                // leave the cache null.
-                object dir = reg.GetValue("Dir");                                           //获取注册表中的Dir键名值
-                RegistryValueKind kind = reg.GetValueKind("Dir");                           //获取Dir的注册表类型
+                // The Dir value is used only when it is stored as a plain string; a missing key or
+                // value, or other kinds, leave the cache null.
+                object dir = reg == null ? null : reg.GetValue("Dir");                      //获取注册表中的Dir键名值
+                RegistryValueKind kind = dir == null ? RegistryValueKind.Unknown : reg.GetValueKind("Dir"); //获取Dir的注册表类型
                 if (kind == RegistryValueKind.String)                                       //检查获取的是否为String类型
                 {
                     installDir = dir.ToString();                                            //已获得我们想要的值
                 }
+                if (reg != null)
+                    reg.Close();
             }
 
             return installDir;
