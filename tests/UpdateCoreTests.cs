@@ -32,6 +32,10 @@ namespace SuiteTests
         public void CommitRenamesNewFilesAndDeletesMarkedOnes()
         {
             LayStaged();
+            // Without the add-in key there is no install folder: the update core exits cleanly and
+            // touches nothing.
+            TestEnv.WithoutAddinKey(() => Assert.Equal(0, TestEnv.Run(Exe, "2.0.1 x.dll#2, logs 1")));
+            Assert.Equal("new x", TestEnv.Read("sub/x.dll.pitinew"));
             TestEnv.Run(Exe, "2.0.1 \"x.dll#2,y.dll#1,\" \"fixed the \\\"x\\\" bug\" 1");
             AssertNodes("2.0.1", "x.dll#2,y.dll#1,", "fixed the \"x\" bug");
             foreach (string dir in new[] { "", "sub/" })

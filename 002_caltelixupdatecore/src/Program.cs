@@ -45,7 +45,9 @@ namespace caltelix_update_core
         public static void handle(bool state)
         {
             // The root's own files and each subdirectory are walked separately; together they
-            // cover every file under the install path once.
+            // cover every file under the install path once. Without an install folder in the
+            // registry there is nothing to handle.
+            if (Init.INSTALLPATH == null) return;
             DirectoryInfo rootDir = new DirectoryInfo(Init.INSTALLPATH);
             //获取根目录下的文件
             FileInfo[] rootFiles = rootDir.GetFiles();

@@ -38,13 +38,16 @@ namespace caltelix_update_core.util
                     }
                     catch { }
                 }
-                // If neither key opens, regKey is still null at this point.
-                object value = regKey.GetValue(Init.REGEDRY_DIR_KEY);
-                RegistryValueKind kind = regKey.GetValueKind(Init.REGEDRY_DIR_KEY);
+                // If neither key opens, regKey is still null at this point; a missing key or value
+                // leaves installDir null.
+                object value = regKey == null ? null : regKey.GetValue(Init.REGEDRY_DIR_KEY);
+                RegistryValueKind kind = value == null ? RegistryValueKind.Unknown : regKey.GetValueKind(Init.REGEDRY_DIR_KEY);
                 if (kind == RegistryValueKind.String)
                 {
                     installDir = value.ToString();
                 }
+                if (regKey != null)
+                    regKey.Close();
             }
             return installDir;
         }
