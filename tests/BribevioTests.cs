@@ -55,10 +55,10 @@ namespace SuiteTests
             }
         }
 
-        static void FinishAndWait(bool state)
+        static void FinishAndWait(UpdateModel model, bool state)
         {
-            new ProgressUtil().UpdateFinish(NewModel, state);
-            for (int i = 0; i < 300 && (Version() != "2.0"
+            new ProgressUtil().UpdateFinish(model, state);
+            for (int i = 0; i < 300 && (Version() != model.version
                 || Directory.GetFiles(TestEnv.InstallDir, "*.piti*", SearchOption.AllDirectories).Length > 0); i++)
                 Thread.Sleep(100);
         }
@@ -82,7 +82,7 @@ namespace SuiteTests
             Assert.Equal("old b", TestEnv.Read("b.dll"));
             Assert.Null(TestEnv.Read("b.dll.pitidel"));
 
-            FinishAndWait(true);
+            FinishAndWait(NewModel, true);
             Assert.Equal("2.0", TestEnv.Node("info/version"));
             Assert.Equal(NewModel.files, TestEnv.Node("info/files"));
             Assert.Equal("new a", TestEnv.Read("a.dll"));
@@ -90,13 +90,19 @@ namespace SuiteTests
             Assert.Equal("old b", TestEnv.Read("b.dll"));
             Assert.Null(TestEnv.Read("sub/c.dll"));
             Assert.Empty(Directory.GetFiles(TestEnv.InstallDir, "*.piti*", SearchOption.AllDirectories));
+
+            // An update core that is gone before UpdateFinish looks at it is no failure.
+            File.Copy("/bin/true", Path.Combine(TestEnv.InstallDir, "caltelix_update_core_4.5.exe"), true);
+            Assert.Empty(TestEnv.CloseDialogs(() => { for (int i = 0; i < 300; i++) new ProgressUtil().UpdateFinish(NewModel, true); }));
         }
 
         [Fact]
         public void FailedDownloadGivesFalseAndTheUpdateCoreRollsBack()
         {
             Assert.False(StartUpdate(new Dictionary<string, byte[]> { { "/a.dll", Encoding.UTF8.GetBytes("new a") } }));
-            FinishAndWait(false);
+            // After a failure the window hands on the installed model, which update.xml keeps.
+            FinishAndWait(new UpdateModel { version = "1.0", files = LocalFiles, logs = "旧版本" }, false);
+            Assert.Equal(LocalFiles, TestEnv.Node("info/files"));
             Assert.Equal("old a", TestEnv.Read("a.dll"));
             Assert.Equal("old c", TestEnv.Read("sub/c.dll"));
             Assert.Null(TestEnv.Read("d.dll"));

@@ -91,8 +91,8 @@ namespace bribevio.util
                 {
                     fi2.Create();
                 }
-                WebClient wc = new WebClient();
-                wc.DownloadFile("https://downloads.example/app" + file, file_path + Share.NEW);
+                using (WebClient wc = new WebClient())
+                    wc.DownloadFile("https://downloads.example/app" + file, file_path + Share.NEW);
             }
             catch (Exception e)
             {

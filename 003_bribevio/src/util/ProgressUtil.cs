@@ -36,9 +36,10 @@ namespace bribevio.util
       
                 p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 p.Start();
+                // An exited process cannot be killed; its handle is released instead.
                 if (p.HasExited)
                 {
-                    p.Kill();
+                    p.Close();
                 }
             }
             catch

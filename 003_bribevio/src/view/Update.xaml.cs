@@ -215,7 +215,8 @@ namespace bribevio.view
 
         /// <summary>
         /// Switches the view to its finished layout and publishes the result through Share.
-        /// Afterwards the new model is treated as the local version.
+        /// After a success the new model is treated as the local version; after a failure the
+        /// local one stays, and is what the update core writes back.
         /// </summary>
         private void DownloadFinish(UpdateModel updateModel, Boolean state)
         {
@@ -223,11 +224,11 @@ namespace bribevio.view
             DailyBox.Visibility = Visibility.Visible;
             UpdateBox.Visibility = Visibility.Hidden;
             ClosePptBox.Visibility = Visibility.Hidden;
-            localModel = updateModel;
+            if (state) localModel = updateModel;
             VersionLabel.Content = String.Format("当前版本：V{0}", localModel.version);
             Share.UPDATE_FINISH = true;
             Share.UPDATE_STATE = state;
-            Share.UPDATE_MODEL = updateModel;
+            Share.UPDATE_MODEL = localModel;
         }
 
         private void DailyBack_MouseDown(object sender, MouseButtonEventArgs e)
@@ -312,6 +313,7 @@ namespace bribevio.view
                         else if (PROCESS_TIMEOUT == 1)
                         {
                             //卡住
+                            Thread.Sleep(200);
                             continue;
                         }
                     }
