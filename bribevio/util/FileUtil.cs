@@ -86,10 +86,10 @@ namespace bribevio.util
                     return;
                 }
                 FileInfo fi = new FileInfo(file_path);
-                DirectoryInfo fi2 = fi.Directory;
-                if (!fi2.Exists)
+                DirectoryInfo dir = fi.Directory;
+                if (!dir.Exists)
                 {
-                    fi2.Create();
+                    dir.Create();
                 }
                 using (WebClient wc = new WebClient())
                     wc.DownloadFile("https://downloads.example/app" + file, file_path + Share.NEW);

@@ -19,7 +19,7 @@ namespace bribevio.util
             String result = "";
             int length = files.Length - 1;
                        String temprecord = ",";
-            bool isribe = true;
+            bool isFirstOccurrence = true;
             for (int i = 0; i < length;)
             {
                 temprecord = files[i];
@@ -36,20 +36,20 @@ namespace bribevio.util
                 }
                 if (!str.Equals(files[i + 1]))
                 {
-                    if (isribe)
+                    if (isFirstOccurrence)
                         result = result += str + ",";
-                    isribe = true;
+                    isFirstOccurrence = true;
                 }
                 else
                 {
-                    isribe = false;
+                    isFirstOccurrence = false;
                 }
                 i++;
             }
             String last = files[length];
 
             if (!temprecord.Equals(last) && !last.Equals(""))
-                if (isribe)
+                if (isFirstOccurrence)
                     result = result += last + ",";
 
             return result;
@@ -93,11 +93,11 @@ namespace bribevio.util
 
             if (!Init.UPDATE_STATE)
             {
-                String loadFileEnd = localFiles[localFilelength];
-                if (!loadFileEnd.Equals(""))
+                String localFileEnd = localFiles[localFilelength];
+                if (!localFileEnd.Equals(""))
                 {
-                    values = loadFileEnd.Split(new char[] { '#' });
-                    if (tempstr.Equals(loadFileEnd))
+                    values = localFileEnd.Split(new char[] { '#' });
+                    if (tempstr.Equals(localFileEnd))
                         FileUtil.delFile(values[0]);
                 }
             }

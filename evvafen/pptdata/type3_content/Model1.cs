@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
-using Word=Microsoft.Office.Interop.PowerPoint;
+using PowerPoint=Microsoft.Office.Interop.PowerPoint;
 
 namespace evvafen.pptdata.type3_content
 {
