@@ -26,7 +26,7 @@ namespace bribevio
                 {
                     picom.common.Init.UPDATE_STATE = true;
                     bribevio.view.Update MyUpdate = new bribevio.view.Update(true);
-                    FormCommon form = new FormCommon((System.Windows.UIElement)MyUpdate, false);
+                    FormCommon form = new FormCommon(MyUpdate, false);
                     form.Width = 680;
                     form.Height = 350;
                     Application.Run(form);
@@ -42,7 +42,7 @@ namespace bribevio
                     {   
                         picom.common.Init.UPDATE_STATE = true;
                         bribevio.view.Update MyUpdate = new bribevio.view.Update(false);
-                        FormCommon form = new FormCommon((System.Windows.UIElement)MyUpdate, false);
+                        FormCommon form = new FormCommon(MyUpdate, false);
                         form.Width = 680;
                         form.Height = 350;
                         Application.Run(form);
@@ -68,7 +68,7 @@ namespace bribevio
                                 // Otherwise the window keeps the image width, gets 42 pixels of
                                 // extra height, and sits in the bottom-right corner of the working
                                 // area.
-                                form.Height = imageDrawing.Height + 42;
+                                form.Height = imageDrawing.Height + bribevio.common.Share.ADVERTISE_PANEL_HEIGHT;
                                 form.Width = imageDrawing.Width;
                                 form.StartPosition = FormStartPosition.Manual;
                                 form.Location = new System.Drawing.Point(Screen.PrimaryScreen.WorkingArea.Size.Width - form.Width, Screen.PrimaryScreen.WorkingArea.Size.Height - form.Height);

@@ -54,11 +54,9 @@ namespace evvafen
         #region 获取艺术字
         public String GetArtFont(int index)
         {
-            String art = "";
             // Loads the map first, so this throws KeyNotFoundException only for an index outside 1
             // to 15.
-            art = GetModelList()[index];
-            return art;
+            return GetModelList()[index];
         }
         #endregion
     }

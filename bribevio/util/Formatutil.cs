@@ -23,21 +23,20 @@ namespace bribevio.util
             for (int i = 0; i < length;)
             {
                 temprecord = files[i];
-                String str = temprecord;
-                if (str.Equals(""))
+                if (temprecord.Equals(""))
                 {
                     i++;
                     continue;
                 }
-                  if (!str.Contains('#'))
+                  if (!temprecord.Contains('#'))
                 {
   Picom.UpdateStart("1010006", "update fail");
                     return null;
                 }
-                if (!str.Equals(files[i + 1]))
+                if (!temprecord.Equals(files[i + 1]))
                 {
                     if (isFirstOccurrence)
-                        result = result += str + ",";
+                        result += temprecord + ",";
                     isFirstOccurrence = true;
                 }
                 else
@@ -50,7 +49,7 @@ namespace bribevio.util
 
             if (!temprecord.Equals(last) && !last.Equals(""))
                 if (isFirstOccurrence)
-                    result = result += last + ",";
+                    result += last + ",";
 
             return result;
         }

@@ -59,8 +59,7 @@ namespace picom.util
                 System.IO.MemoryStream memory = new System.IO.MemoryStream();
                 stream.CopyTo(memory);
                 stream.Close();
-                System.Drawing.Image image = System.Drawing.Image.FromStream(memory);
-                return image;
+                return System.Drawing.Image.FromStream(memory);
             }
             catch (Exception e)
             {
