@@ -14,7 +14,7 @@ using Xunit;
 
 namespace SuiteTests
 {
-    /// <summary>B1 to B4: bribevio's classes that do not need WPF.</summary>
+    /// <summary>bribevio's classes that do not need WPF.</summary>
     public class BribevioTests : IWebRequestCreate
     {
         const string LocalFiles = "/a.dll#1,/b.dll#1,/sub/c.dll#1,";

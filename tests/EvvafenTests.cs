@@ -6,7 +6,7 @@ using Xunit;
 
 namespace SuiteTests
 {
-    /// <summary>E1-E3: evvafen's text-art presets, slide templates and preview pictures.</summary>
+    /// <summary>evvafen's text-art presets, slide templates and preview pictures.</summary>
     public class EvvafenTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace SuiteTests
 {
-    /// <summary>P1-P7: picom's dialogs and helpers.</summary>
+    /// <summary>picom's dialogs and helpers.</summary>
     public class PicomTests
     {
         public PicomTests()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SuiteTests
 {
-    /// <summary>U1 and U2: caltelix_update_core_4.5.exe run as bribevio starts it.</summary>
+    /// <summary>caltelix_update_core_4.5.exe run as bribevio starts it.</summary>
     public class UpdateCoreTests
     {
         const string Exe = "caltelix_update_core_4.5.exe";
